@@ -64,7 +64,7 @@ namespace soc {
 
 				// comparison operators
 				if (Regex.IsMatch(c, "\\S"))
-					return Regex.IsMatch(c, "[=(;?:,|&!<>+\\-*%^~]");
+					return Regex.IsMatch(c, "[=(;?:,|&!<>+\\-*%^~\\[{]");
 			}
 
 			// A slash at the start of the input can only begin a regex.
@@ -190,7 +190,7 @@ namespace soc {
 							}
 						} else if (Regex.IsMatch(c.ToString(), TERMINATOR_PAT)) {
 							// comment terminator is found
-							MarkDeleteElems(litBegCharPos, i);
+							MarkDeleteElems(litBegCharPos, i - 1);
 
 							litBegCharPos = -1;
 							isCommentSlash = false;
