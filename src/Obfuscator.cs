@@ -91,9 +91,12 @@ namespace soc {
 
 			List<string> names = new List<string>();
 
-			for (int n = 0; names.Count < renamed.Count; ++n)
-				if (!kept.Contains(MakeName(n)))
-					names.Add(MakeName(n));
+			for (int n = 0; names.Count < renamed.Count; ++n) {
+				string name = MakeName(n);
+
+				if (!kept.Contains(name))
+					names.Add(name);
+			}
 
 			if (shuffle) {
 				Random random = new Random();
