@@ -57,14 +57,15 @@ namespace soc {
 		/// Boolean value.
 		/// </returns>
 		private bool IsSlashARegex(int curPos) {
-			// Walks back to the nearest non-space char; an operator or opening token before the
-			// slash means a regex, otherwise division.
+			// Walks back to the nearest non-space char; an operator, an opening token or the
+			// return keyword before the slash means a regex, otherwise division.
 			while (curPos-- != 0) {
 				string c = ar[curPos].ToString();
 
 				// comparison operators
 				if (Regex.IsMatch(c, "\\S"))
-					return Regex.IsMatch(c, "[=(;?:,|&!<>+\\-*%^~\\[{]");
+					return Regex.IsMatch(c, "[=(;?:,|&!<>+\\-*%^~\\[{]")
+						|| Regex.IsMatch(ar.ToString(Math.Max(0, curPos - 6), Math.Min(curPos + 1, 7)), "(^|[^\\w$])return$");
 			}
 
 			// A slash at the start of the input can only begin a regex.
@@ -196,10 +197,15 @@ namespace soc {
 							isCommentSlash = false;
 						}
 					} else if (litEndChar == c) {
-						// A quote preceded by one backslash is escaped and keeps the literal open;
-						// two backslashes mean the quote really ends it.
+						// A quote preceded by an odd number of backslashes is escaped and keeps the
+						// literal open; an even number means the quote really ends it.
 						if (ar[i - 1] == '\\') {
-							if (i - 2 != 0 && ar[i - 2] == '\\') {
+							int n = i - 1;
+
+							while (ar[n] == '\\')
+								--n;
+
+							if ((i - n) % 2 == 1) {
 								// [^\[qazwsx]\\[qazwsx] case; terminator apart
 								// from \ character
 								if (c == '/') {

@@ -16,6 +16,8 @@ namespace soc.Tests {
 		[Theory]
 		[InlineData("var a = 1 // one\nvar b = 2\n", "var a=1\nvar b=2")]
 		[InlineData("var r = [/ +/g];", "var r=[/ +/g];")]
+		[InlineData("if (x) return / +/g;", "if(x)return / +/g;")]
+		[InlineData("var s = \"a\\\\\\\"b  c\";", "var s=\"a\\\\\\\"b  c\";")]
 		[InlineData("c = a + +b;", "c=a+ +b;")]
 		public void KeepsWhatTheScriptNeeds(string input, string expected) {
 			Assert.Equal(expected, new Compressor().Compress(input, Global.LFR.NONE, Global.OBF_TYPE.NONE, new string[0], new string[0]));
