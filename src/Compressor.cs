@@ -49,7 +49,7 @@ namespace soc {
 		}
 
 		/// <summary>
-		/// Determines whether slash-star is a regex or a division.
+		/// Determines whether a slash starts a regex or is a division.
 		/// Must-run before a slash is marked as string boundary.
 		/// </summary>
 		/// <param name="curPos">The cur pos.</param>
@@ -62,7 +62,6 @@ namespace soc {
 			while (curPos-- != 0) {
 				string c = ar[curPos].ToString();
 
-				// comparison operators
 				if (Regex.IsMatch(c, "\\S"))
 					return Regex.IsMatch(c, "[=(;?:,|&!<>+\\-*%^~\\[{]")
 						|| Regex.IsMatch(ar.ToString(Math.Max(0, curPos - 6), Math.Min(curPos + 1, 7)), "(^|[^\\w$])return$");
@@ -165,7 +164,6 @@ namespace soc {
 					// Flag letters i, g and m are kept with the regex; the first other char closes
 					// it, excluding that char.
 					if (!Regex.IsMatch(c.ToString(), "[igm]")) {
-						// once regex, [qazwsx], regex ends
 						PushLiterals(litBegCharPos, i - 1);
 						litBegCharPos = -1;
 						isRegex = false;
@@ -206,10 +204,9 @@ namespace soc {
 								--n;
 
 							if ((i - n) % 2 == 1) {
-								// [^\[qazwsx]\\[qazwsx] case; terminator apart
-								// from \ character
+								// an even number of backslashes; the terminator is not escaped
 								if (c == '/') {
-									// regex starts
+									// the regex body ends; its flags follow
 									isRegex = true;
 								} else {
 									PushLiterals(litBegCharPos, i);
@@ -220,7 +217,7 @@ namespace soc {
 							// else \ is escaping
 						} else {
 							if (c == '/') {
-								// regex starts
+								// the regex body ends; its flags follow
 								isRegex = true;
 							} else {
 								PushLiterals(litBegCharPos, i);
@@ -233,18 +230,18 @@ namespace soc {
 					if (c == '/') {
 						char t = ar[i + 1];
 
-						// comment terminator check. i++ skips the analysed char
+						// slash-star or slash-slash starts a comment. i++ skips the analysed char
 						if (Regex.IsMatch(t.ToString(), "[*/]")) {
 							isCommentSlash = true;
 							litBegCharPos = i++;
 							litEndChar = t;
 						} else if (IsSlashARegex(i)) {
-							// probably dividend regex is found. replacement needed
+							// a regex starts here
 							litBegCharPos = i;
 							litEndChar = c;
 						}
 					} else if (Regex.IsMatch(c.ToString(), "[\"']")) {
-						// there is no replacement string boundary is open
+						// a string starts here
 						litBegCharPos = i;
 						litEndChar = c;
 					}
