@@ -196,26 +196,13 @@ namespace soc {
 						}
 					} else if (litEndChar == c) {
 						// A quote preceded by an odd number of backslashes is escaped and keeps the
-						// literal open; an even number means the quote really ends it.
-						if (ar[i - 1] == '\\') {
-							int n = i - 1;
+						// literal open; an even number, none included, means the quote really ends it.
+						int n = i - 1;
 
-							while (ar[n] == '\\')
-								--n;
+						while (ar[n] == '\\')
+							--n;
 
-							if ((i - n) % 2 == 1) {
-								// an even number of backslashes; the terminator is not escaped
-								if (c == '/') {
-									// the regex body ends; its flags follow
-									isRegex = true;
-								} else {
-									PushLiterals(litBegCharPos, i);
-
-									litBegCharPos = -1;
-								}
-							}
-							// else \ is escaping
-						} else {
+						if ((i - n) % 2 == 1) {
 							if (c == '/') {
 								// the regex body ends; its flags follow
 								isRegex = true;
@@ -225,6 +212,7 @@ namespace soc {
 								litBegCharPos = -1;
 							}
 						}
+						// else \ is escaping
 					}
 				} else if (i != arLastPos) {
 					if (c == '/') {
